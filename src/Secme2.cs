@@ -1,0 +1,96 @@
+using UnityEngine;
+
+public class Secme2 : MonoBehaviour {
+	public static int sayac = 0;
+	
+	public GameObject gemi1;
+	public GameObject gemi2;
+	public GameObject gemi3;
+	public bool gemi1b;
+	public bool gemi2b;
+	public bool gemi3b;
+	
+	// Use this for initialization
+	void Start () {
+		
+	}
+	
+	// Update is called once per frame
+	void FixedUpdate () {
+		// Same as Secme, but the loaded scenes have the "2" suffix.
+		Vector3 deger1 = transform.localPosition;
+		
+		Vector3 deger2 = gemi1.gameObject.transform.localPosition;
+		
+		Vector3 deger3 = gemi2.gameObject.transform.localPosition;
+		
+		Vector3 deger4 = gemi3.gameObject.transform.localPosition;
+		
+		
+		
+		
+		
+		if (Input.GetKey (KeyCode.Return))
+		{
+			sayac = 1;
+			Debug.Log(sayac);
+
+			if (deger1 == deger2)
+			{
+				gemi1b = true;
+				
+			}
+			if(deger1 == deger3)
+			{
+				gemi2b = true;
+				
+			}
+			if(deger1 == deger4)
+			{
+				gemi3b = true;
+				
+			}
+			
+			// The scene names a2 to f2 match the pairs used in Secme.
+			if(sayac == 1 && gemi1b)
+			{
+				if(gemi2b)
+				{
+					Application.LoadLevel("a2");
+				}
+				else if(gemi3b)
+				{
+					Application.LoadLevel("b2");
+				}
+				
+				
+			}
+			if(sayac == 1 && gemi2b)
+			{
+				if(gemi1b)
+				{
+					Application.LoadLevel("c2");
+				}
+				else if(gemi3b)
+				{
+					Application.LoadLevel("d2");
+				}
+				
+			}
+			
+			if(sayac == 1 && gemi3b)
+			{
+				if(gemi1b)
+				{
+					Application.LoadLevel("e2");
+				}
+				else if(gemi2b)
+				{
+					Application.LoadLevel("f2");
+				}
+				
+			}
+		}
+		
+	}
+}
