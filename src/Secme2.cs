@@ -32,7 +32,8 @@ public class Secme2 : MonoBehaviour {
 		
 		if (Input.GetKey (KeyCode.Return))
 		{
-			sayac = 1;
+			// Secildi reads the counter of Secme, so it is set there too.
+			sayac = Secme.sayac = 1;
 			Debug.Log(sayac);
 
 			if (deger1 == deger2)
