@@ -55,9 +55,9 @@ namespace UnityEngine {
 			Contacts();
 			Phase("Update");
 			foreach (var r in routines.ToList()) {
-				bool due = time >= r.wake - 1e-9;
-				if (r.owner.destroyed || due) routines.Remove(r);
-				if (!r.owner.destroyed && due) Run(r.owner, r.body);
+				if (!r.owner.destroyed && time < r.wake - 1e-9) continue;
+				routines.Remove(r);
+				if (!r.owner.destroyed) Run(r.owner, r.body);
 			}
 			Phase("OnGUI");
 			if (pending != null) {
@@ -77,11 +77,11 @@ namespace UnityEngine {
 
 		static void Contacts() {
 			var now = new HashSet<(GameObject, GameObject)>();
-			List<GameObject> boxes = live.Where(g => g.GetComponent<BoxCollider2D>() is not null).ToList();
+			List<BoxCollider2D> boxes = live.Select(g => g.GetComponent<BoxCollider2D>()).Where(c => c is not null).ToList();
 			for (int i = 0; i < boxes.Count; i++) {
 				for (int j = i + 1; j < boxes.Count; j++) {
-					GameObject a = boxes[i], b = boxes[j];
-					if (a.destroyed || b.destroyed || !Overlap(a, b)) continue;
+					GameObject a = boxes[i].gameObject, b = boxes[j].gameObject;
+					if (a.destroyed || b.destroyed || !Overlap(boxes[i], boxes[j])) continue;
 					now.Add((a, b));
 					if (touching.Contains((a, b))) continue;
 					Touch(a, b);
@@ -91,10 +91,9 @@ namespace UnityEngine {
 			touching = now;
 		}
 
-		static bool Overlap(GameObject a, GameObject b) {
-			Vector2 sa = a.GetComponent<BoxCollider2D>().size, sb = b.GetComponent<BoxCollider2D>().size;
+		static bool Overlap(BoxCollider2D a, BoxCollider2D b) {
 			Vector3 pa = a.transform.position, pb = b.transform.position;
-			return Math.Abs(pa.x - pb.x) < (sa.x + sb.x) / 2 && Math.Abs(pa.y - pb.y) < (sa.y + sb.y) / 2;
+			return Math.Abs(pa.x - pb.x) < (a.size.x + b.size.x) / 2 && Math.Abs(pa.y - pb.y) < (a.size.y + b.size.y) / 2;
 		}
 
 		static void Touch(GameObject g, GameObject other) {
