@@ -21,9 +21,8 @@ public class AtesSerbest : MonoBehaviour {
 
 
 
-		// Counts down by the fixed step, not the frame time, so the real duration depends on frame
-		// rate; 3.0 reaches zero after 3 / fixedDeltaTime frames.
-		gerisayim -= Time.fixedDeltaTime;
+		// Counts down by the frame time, so 3.0 reaches zero after three seconds.
+		gerisayim -= Time.deltaTime;
 		OnGUI ();
 		if(gerisayim<=0){
 			atesserbest = true;

@@ -46,11 +46,8 @@ public class Hakem : MonoBehaviour {
 			if( Input.GetKey(KeyCode.P))
 			{
 
-				// LoadLevel runs on the same frame, so the scene changes before the 1.5 second
-				// wait can finish.
+				// The menu loads when the 1.5 second transition is over.
 				StartCoroutine(gecisler());
-				
-				Application.LoadLevel(0);
 			}
 
 		}
@@ -63,6 +60,7 @@ public class Hakem : MonoBehaviour {
 		// Sets the "end" trigger on the transition animator.
 		gecis.SetTrigger("end");
 		yield return new WaitForSeconds(1.5f);
+		Application.LoadLevel(0);
 	}
 
 

@@ -31,10 +31,11 @@ public class Menu1 : MonoBehaviour {
 			// of y.
 			if(x < 1.27 && x > -1.17 && y>1 && y < 3)
 			{
-				// Health is static and lives across scenes, so it is reset to 100 before a new
-				// match.
+				// Health and the count of marked ships are static and live across scenes, so they
+				// are reset before a new match.
 				CanHasar1.can = 100;
 				CanHasar2.can = 100;
+				Secme.sayac = 0;
 				Application.LoadLevel("harita");
 				
 			}else

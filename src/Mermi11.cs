@@ -36,10 +36,9 @@ public class Mermi11 : MonoBehaviour {
 			            Quaternion.AngleAxis(0, transform.position));
 			mermi--;
 			wall();
-			// sayac counts empty magazines and decides below whether the refill is held off one
-			// frame.
+			// sayac marks an empty magazine, so below its refill waits for one reload.
 			if(mermi == 0){
-				sayac++;
+				sayac = 1;
 			}
 		}
 
@@ -50,8 +49,8 @@ public class Mermi11 : MonoBehaviour {
 			wall();
 
 
-			// The first empty magazine skips one refill by moving sayac from 1 to 2; after that
-			// mermi is set back to 7 at once.
+			// An empty magazine skips one refill by moving sayac from 1 to 2; when the reload is
+			// over, mermi is set back to 7.
 			if(sayac==1)
 			{
 				sayac++;

@@ -39,7 +39,7 @@ public class Mermi12 : MonoBehaviour {
 			mermi--;
 			wall();
 			if(mermi == 0){
-				sayac++;
+				sayac = 1;
 			}
 		}
 
@@ -49,8 +49,8 @@ public class Mermi12 : MonoBehaviour {
 
 
 
-			// The first empty magazine skips one refill by moving sayac from 1 to 2; later empties
-			// are refilled to 7 straight away.
+			// An empty magazine skips one refill by moving sayac from 1 to 2; when the reload is
+			// over, mermi is set back to 7.
 			if(sayac==1)
 			{
 				sayac++;

@@ -23,11 +23,14 @@ public class Olumanim : MonoBehaviour {
 		// Copies the static health values every frame.
 		can1 = CanHasar1.can;
 		can2 = CanHasar2.can;
-		// Throws once either ship object has been destroyed.
-		Vector3 po1 = gemi1.transform.position;
-		Vector3 po2 = gemi2.transform.position;
-		Debug.Log (po1);
-		Debug.Log (po2);
+		// Logs the ships' positions while both are alive.
+		if(gemi1 && gemi2)
+		{
+			Vector3 po1 = gemi1.transform.position;
+			Vector3 po2 = gemi2.transform.position;
+			Debug.Log (po1);
+			Debug.Log (po2);
+		}
 
 	}
 }

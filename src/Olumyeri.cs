@@ -14,9 +14,8 @@ public class Olumyeri : MonoBehaviour {
 	public int sayac;	
 	// Use this for initialization
 	void Start () {
-		// Runs on the field assigned in the Inspector, before it is replaced by GetComponent.
-		boom.playOnAwake = false;
 		boom = GetComponent<AudioSource>(); 
+		boom.playOnAwake = false;
 	}
 	// Update is called once per frame
 	void Update () {

@@ -179,7 +179,7 @@ public static class Oyun {
 		yer.gemi1 = gemi1;
 		yer.gemi2 = gemi2;
 		yer.a = Engine.Prefab ("Patlama").AddComponent<ParticleSystem> ();
-		yer.boom = yer.gameObject.AddComponent<AudioSource> ();
+		yer.gameObject.AddComponent<AudioSource> ();
 		GameObject ses1 = Nesne ("Olum", 0, 0), ses2 = Nesne ("Olum2", 0, 0);
 		ses1.AddComponent<AudioSource> ();
 		ses1.AddComponent<Olum> ().gemi1 = gemi1;

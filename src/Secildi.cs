@@ -13,8 +13,8 @@ public class Secildi : MonoBehaviour {
 	void Update () {
 		sayac = Secme.sayac;
 		
-		// Only the value 1 counts as selected, and Secme sets exactly 1.
-		if(sayac == 1)
+		// Secme counts the marked ships, so ship 1 is selected from the first on.
+		if(sayac >= 1)
 		{
 			birinci.text = "Gemi " + gemi + ": Seçildi.";	
 		} 

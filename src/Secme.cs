@@ -35,8 +35,6 @@ public class Secme : MonoBehaviour {
 		// second ship can be added by moving and pressing again.
 		if (Input.GetKey (KeyCode.Return))
 		{
-			sayac = 1;
-			Debug.Log(sayac);
 
 			if (deger1 == deger2)
 			{
@@ -53,9 +51,13 @@ public class Secme : MonoBehaviour {
 				gemi3b = true;
 				
 			}
+			// sayac counts the marked ships.
+			sayac = (gemi1b ? 1 : 0) + (gemi2b ? 1 : 0) + (gemi3b ? 1 : 0);
+			Debug.Log(sayac);
 
-			// The scene name follows the pair of ships chosen, in the order the checks run.
-			if(sayac == 1 && gemi1b)
+			// The scene name follows the pair of ships chosen: the one marked first, then the one
+			// under the selector.
+			if(sayac == 2 && gemi1b && deger1 != deger2)
 			{
 				if(gemi2b)
 				{
@@ -67,7 +69,7 @@ public class Secme : MonoBehaviour {
 				}
 				
 			}
-			if(sayac == 1 && gemi2b)
+			if(sayac == 2 && gemi2b && deger1 != deger3)
 			{
 				if(gemi1b)
 				{
@@ -80,7 +82,7 @@ public class Secme : MonoBehaviour {
 				
 			}
 			
-			if(sayac == 1 && gemi3b)
+			if(sayac == 2 && gemi3b && deger1 != deger4)
 			{
 				if(gemi1b)
 				{

@@ -32,9 +32,6 @@ public class Secme2 : MonoBehaviour {
 		
 		if (Input.GetKey (KeyCode.Return))
 		{
-			// Secildi reads the counter of Secme, so it is set there too.
-			sayac = Secme.sayac = 1;
-			Debug.Log(sayac);
 
 			if (deger1 == deger2)
 			{
@@ -51,9 +48,12 @@ public class Secme2 : MonoBehaviour {
 				gemi3b = true;
 				
 			}
+			// Secildi reads the counter of Secme, so it is set there too.
+			sayac = Secme.sayac = (gemi1b ? 1 : 0) + (gemi2b ? 1 : 0) + (gemi3b ? 1 : 0);
+			Debug.Log(sayac);
 			
 			// The scene names a2 to f2 match the pairs used in Secme.
-			if(sayac == 1 && gemi1b)
+			if(sayac == 2 && gemi1b && deger1 != deger2)
 			{
 				if(gemi2b)
 				{
@@ -66,7 +66,7 @@ public class Secme2 : MonoBehaviour {
 				
 				
 			}
-			if(sayac == 1 && gemi2b)
+			if(sayac == 2 && gemi2b && deger1 != deger3)
 			{
 				if(gemi1b)
 				{
@@ -79,7 +79,7 @@ public class Secme2 : MonoBehaviour {
 				
 			}
 			
-			if(sayac == 1 && gemi3b)
+			if(sayac == 2 && gemi3b && deger1 != deger4)
 			{
 				if(gemi1b)
 				{

@@ -136,8 +136,7 @@ namespace UnityEngine {
 	}
 
 	public static class Time {
-		public const float fixedDeltaTime = 0.02f;
-		public const float deltaTime = fixedDeltaTime;
+		public const float deltaTime = 0.02f;
 	}
 
 	public enum KeyCode { A, D, P, Return }

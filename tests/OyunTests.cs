@@ -32,10 +32,12 @@ public class OyunTests {
 	public void Menu_PlayResetsHealthAndOpensMapChoice () {
 		CanHasar1.can = 0;
 		CanHasar2.can = 40;
+		Secme.sayac = 2;
 		Oyna ("o", "click 0 2");
 		Assert.Equal ("harita", Sahne);
 		Assert.Equal (100, CanHasar1.can);
 		Assert.Equal (100, CanHasar2.can);
+		Assert.Equal (0, Secme.sayac);
 	}
 
 	[Fact]
@@ -67,7 +69,7 @@ public class OyunTests {
 		Assert.Equal (1, Kac ("Menumusic"));
 		Assert.Same (muzik, GameObject.Find ("Menumusic"));
 		Oyna (null, "click 0 2", "key Return", "key Return", "up D", "key Return");
-		Assert.Equal ("c", Sahne);
+		Assert.Equal ("a", Sahne);
 		Oyna (null, "wait 1");
 		Assert.Equal (0, Kac ("Menumusic"));
 	}
@@ -111,8 +113,12 @@ public class OyunTests {
 		Oyna (null, "key Return");
 		Assert.Equal ("Gemi 1: Seçildi.", Yazi ("Secildi1"));
 		Assert.Equal ("Gemi 2: Bekleniyor...", Yazi ("Secildi2"));
+		GUIText birinci = GameObject.Find ("Secildi1").GetComponent<GUIText> ();
+		GUIText ikinci = GameObject.Find ("Secildi2").GetComponent<GUIText> ();
 		Oyna (null, "up D", "key Return");
-		Assert.Equal ("c2", Sahne);
+		Assert.Equal ("Gemi 1: Seçildi.", birinci.text);
+		Assert.Equal ("Gemi 2: Seçildi.", ikinci.text);
+		Assert.Equal ("a2", Sahne);
 	}
 
 	[Fact]
@@ -124,9 +130,9 @@ public class OyunTests {
 	}
 
 	[Theory]
-	[InlineData ("key Return;up D;key Return", "c")]
-	[InlineData ("key Return;up A;key Return", "e")]
-	[InlineData ("up D;key Return;up D;key Return", "f")]
+	[InlineData ("key Return;up D;key Return", "a")]
+	[InlineData ("up D;key Return;up A;key Return", "c")]
+	[InlineData ("up D;key Return;up D;key Return", "d")]
 	public void ShipPairs_OpenTheirScene (string komutlar, string sahne) {
 		Oyna ("secim", komutlar.Split (';'));
 		Assert.Equal (sahne, Sahne);
@@ -184,15 +190,21 @@ public class OyunTests {
 		Assert.True (Yer ("Kursun2(Clone)").x < 6);
 	}
 
-	[Fact]
-	public void EmptyMagazine_ShowsReloadingThenRefills () {
-		Oyna ("a", "wait 155", "button v 50");
-		Assert.Equal (7, Kac ("Kursun1(Clone)"));
-		Assert.Equal ("Mermi Yükleniyor...", Yazi ("Mermi1"));
+	[Theory]
+	[InlineData ("v 50", "Kursun1(Clone)", "Mermi1")]
+	[InlineData ("m 100", "Kursun2(Clone)", "Mermi2")]
+	public void EmptyMagazine_ShowsReloadingThenRefillsEachTime (string ates, string kursun, string yazi) {
+		Oyna ("a", "wait 155", "button " + ates);
+		Assert.Equal (7, Kac (kursun));
+		Assert.Equal ("Mermi Yükleniyor...", Yazi (yazi));
 		Oyna (null, "wait 40");
-		Assert.Equal ("Mermi Yükleniyor...", Yazi ("Mermi1"));
-		Oyna (null, "wait 60");
-		Assert.Equal ("Mermi:7", Yazi ("Mermi1"));
+		Assert.Equal ("Mermi Yükleniyor...", Yazi (yazi));
+		Oyna (null, "wait 70");
+		Assert.Equal ("Mermi:7", Yazi (yazi));
+		Oyna (null, "button " + ates, "wait 40");
+		Assert.Equal ("Mermi Yükleniyor...", Yazi (yazi));
+		Oyna (null, "wait 100");
+		Assert.Equal ("Mermi:7", Yazi (yazi));
 	}
 
 	// Job 11: bullets that meet.
@@ -233,9 +245,10 @@ public class OyunTests {
 		Assert.True (GameObject.Find ("Olum2").GetComponent<AudioSource> ().isPlaying);
 		Oyna (null, "button v 30", "wait 140", "wait 50");
 		Assert.Equal (1, Kac ("Patlama(Clone)"));
+		Assert.True (GameObject.Find ("Olumyeri").GetComponent<AudioSource> ().isPlaying);
 		Assert.Equal ("(7.0, 0.4, 0.0)", Yer ("Patlama(Clone)").ToString ());
 		Assert.Equal ("GEMİ 1 Kazandı...", Yazi ("Kazanan"));
-		Oyna (null, "key P");
+		Oyna (null, "key P", "wait 80");
 		Assert.Equal ("o", Sahne);
 	}
 }
