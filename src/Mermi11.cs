@@ -35,7 +35,7 @@ public class Mermi11 : MonoBehaviour {
 			Instantiate(bulletPrefab, transform.localPosition,
 			            Quaternion.AngleAxis(0, transform.position));
 			mermi--;
-			wall();
+			mermiyaz();
 			// sayac marks an empty magazine, so below its refill waits for one reload.
 			if(mermi == 0){
 				sayac = 1;
@@ -46,7 +46,7 @@ public class Mermi11 : MonoBehaviour {
 		else if (mermi == 0 && !R){
 			// The coroutine gets a copy of mermi, so R is true only during the Reloading wait.
 			StartCoroutine(reload(mermi));
-			wall();
+			mermiyaz();
 
 
 			// An empty magazine skips one refill by moving sayac from 1 to 2; when the reload is
@@ -58,7 +58,7 @@ public class Mermi11 : MonoBehaviour {
 			else
 			{
 				mermi = 7;
-				wall ();
+				mermiyaz ();
 			}
 
 
@@ -96,7 +96,7 @@ public class Mermi11 : MonoBehaviour {
 		
 	}
 
-	void wall()
+	void mermiyaz()
 	{
 				// Zero ammo shows the reloading text instead of a count.
 				if(mermi == 0)

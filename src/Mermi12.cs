@@ -37,7 +37,7 @@ public class Mermi12 : MonoBehaviour {
 			Instantiate(bulletPrefab, transform.localPosition,
 			            Quaternion.AngleAxis(0, transform.position));
 			mermi--;
-			wall();
+			mermiyaz();
 			if(mermi == 0){
 				sayac = 1;
 			}
@@ -58,7 +58,7 @@ public class Mermi12 : MonoBehaviour {
 			else
 			{
 				mermi = 7;
-				wall ();
+				mermiyaz ();
 			}
 
 			
@@ -100,7 +100,7 @@ public class Mermi12 : MonoBehaviour {
 	
 		
 	}
-	void wall()
+	void mermiyaz()
 	{
 		if(mermi == 0)
 		{
