@@ -26,10 +26,8 @@ public class Olumanim : MonoBehaviour {
 		// Logs the ships' positions while both are alive.
 		if(gemi1 && gemi2)
 		{
-			Vector3 po1 = gemi1.transform.position;
-			Vector3 po2 = gemi2.transform.position;
-			Debug.Log (po1);
-			Debug.Log (po2);
+			Debug.Log (gemi1.transform.position);
+			Debug.Log (gemi2.transform.position);
 		}
 
 	}
