@@ -21,11 +21,11 @@ public class Secme : MonoBehaviour {
 		// at the same local position as a ship.
 		Vector3 deger1 = transform.localPosition;
 		
-		Vector3 deger2 = gemi1.gameObject.transform.localPosition;
+		Vector3 deger2 = gemi1.transform.localPosition;
 		
-		Vector3 deger3 = gemi2.gameObject.transform.localPosition;
+		Vector3 deger3 = gemi2.transform.localPosition;
 		
-		Vector3 deger4 = gemi3.gameObject.transform.localPosition;
+		Vector3 deger4 = gemi3.transform.localPosition;
 		
 		
 		

@@ -20,11 +20,11 @@ public class Secme2 : MonoBehaviour {
 		// Same as Secme, but the loaded scenes have the "2" suffix.
 		Vector3 deger1 = transform.localPosition;
 		
-		Vector3 deger2 = gemi1.gameObject.transform.localPosition;
+		Vector3 deger2 = gemi1.transform.localPosition;
 		
-		Vector3 deger3 = gemi2.gameObject.transform.localPosition;
+		Vector3 deger3 = gemi2.transform.localPosition;
 		
-		Vector3 deger4 = gemi3.gameObject.transform.localPosition;
+		Vector3 deger4 = gemi3.transform.localPosition;
 		
 		
 		

@@ -20,9 +20,9 @@ public class haritasec : MonoBehaviour {
 		// Exact Vector3 equality against each map's local position.
 		Vector3 deger1 = transform.localPosition;
 		
-		Vector3 deger2 = map1.gameObject.transform.localPosition;
+		Vector3 deger2 = map1.transform.localPosition;
 		
-		Vector3 deger3 = map2.gameObject.transform.localPosition;
+		Vector3 deger3 = map2.transform.localPosition;
 	
 		if (Input.GetKey (KeyCode.Return))
 		{

@@ -50,7 +50,6 @@ namespace UnityEngine {
 		}
 
 		public Transform transform { get { return destroyed ? throw new InvalidOperationException("The GameObject " + name + " has been destroyed.") : t; } }
-		public GameObject gameObject { get { return this; } }
 
 		public T GetComponent<T>() where T : Component { return components.OfType<T>().FirstOrDefault(); }
 
