@@ -27,7 +27,7 @@ public class OyunTests {
 	static Vector3 Yer (string ad) { return GameObject.Find (ad).transform.position; }
 	static int Kac (string ad) { return Engine.live.Count (g => g.name == ad); }
 
-	// Jobs 1 and 2: the menu and the credits.
+	// The menu and the credits.
 	[Fact]
 	public void Menu_PlayResetsHealthAndOpensMapChoice () {
 		CanHasar1.can = 0;
@@ -59,7 +59,7 @@ public class OyunTests {
 		Assert.Equal ("o", Sahne);
 	}
 
-	// Job 3: one music object over scene loads, removed in battle.
+	// One music object over scene loads, removed in battle.
 	[Fact]
 	public void MenuMusic_OneCopyLivesOnAndBattleRemovesIt () {
 		Oyna ("o");
@@ -74,7 +74,7 @@ public class OyunTests {
 		Assert.Equal (0, Kac ("Menumusic"));
 	}
 
-	// Job 4: the menu's bullet every 5 s.
+	// The menu's bullet every 5 s.
 	[Fact]
 	public void MenuDecoration_SendsABulletEveryFiveSeconds () {
 		Oyna ("o", "wait 1");
@@ -86,7 +86,7 @@ public class OyunTests {
 		Assert.Equal (2, Kac ("Mermi(Clone)"));
 	}
 
-	// Job 5: the map choice.
+	// The map choice.
 	[Fact]
 	public void MapChoice_DThenReturnOpensSecondMap () {
 		Oyna ("harita", "up D");
@@ -105,7 +105,7 @@ public class OyunTests {
 		Assert.Equal ("secim", Sahne);
 	}
 
-	// Job 6: the ship choice by keys.
+	// The ship choice by keys.
 	[Fact]
 	public void ShipChoiceByKeys_TextsAndSecondMarkOpensBattle () {
 		Oyna ("secim2", "wait 1");
@@ -138,7 +138,7 @@ public class OyunTests {
 		Assert.Equal (sahne, Sahne);
 	}
 
-	// Job 7: the ship choice by mouse.
+	// The ship choice by mouse.
 	[Theory]
 	[InlineData ("-4 0", "0 0", "a")]
 	[InlineData ("0 0", "-4 0", "c")]
@@ -150,7 +150,7 @@ public class OyunTests {
 		Assert.Equal (sahne, Sahne);
 	}
 
-	// Job 8: the countdown and the fire lock.
+	// The countdown and the fire lock.
 	[Fact]
 	public void Countdown_LocksFireUntilItEnds () {
 		Oyna ("a", "button v 1");
@@ -170,7 +170,7 @@ public class OyunTests {
 		Assert.Equal ("", Yazi ("Sayac"));
 	}
 
-	// Job 9: the ships' moves.
+	// The ships' moves.
 	[Fact]
 	public void Ships_MoveOnTheirOwnAxes () {
 		Oyna ("a", "axis Vertical 1 10");
@@ -180,7 +180,7 @@ public class OyunTests {
 		Assert.Equal (1, Yer ("Gemi1").y, 3);
 	}
 
-	// Job 10: firing and ammo.
+	// Firing and ammo.
 	[Fact]
 	public void Firing_ShowsAmmoAndBulletsFlyAtTheOtherShip () {
 		Oyna ("a", "wait 155", "button v 1", "button m 1", "wait 20");
@@ -207,7 +207,7 @@ public class OyunTests {
 		Assert.Equal ("Mermi:7", Yazi (yazi));
 	}
 
-	// Job 11: bullets that meet.
+	// Bullets that meet.
 	[Fact]
 	public void BulletsThatMeet_RemoveEachOther () {
 		Oyna ("a", "wait 155", "button v 1", "button m 1", "wait 80");
@@ -216,7 +216,7 @@ public class OyunTests {
 		Assert.Equal ("Can:100", Yazi ("Can2"));
 	}
 
-	// Job 12: hits and health.
+	// Hits and health.
 	[Fact]
 	public void Hits_CostTwentyAndTheShipGoesAtZero () {
 		Oyna ("a", "wait 155", "button v 1", "wait 140");
@@ -227,7 +227,7 @@ public class OyunTests {
 		Assert.Equal ("Can:100", Yazi ("Can1"));
 	}
 
-	// Job 13: the referee.
+	// The referee.
 	[Fact]
 	public void Referee_NamesShipTwoAndPReturnsToMenu () {
 		Oyna ("a", "wait 155", "button m 65", "wait 140");
@@ -237,7 +237,7 @@ public class OyunTests {
 		Assert.Equal ("o", Sahne);
 	}
 
-	// Job 14: the death effects.
+	// The death effects.
 	[Fact]
 	public void Death_ExplosionOnceAtTheLastPlace () {
 		Oyna ("a", "axis Vertical1 1 4", "wait 155");
